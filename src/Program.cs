@@ -21,7 +21,7 @@ namespace MDESIGN_Dienst
                        (ServiceControllerStatus.Stopped);
                 DedicinianService.Start();
                 DedicinianService.WaitForStatus
-                       (ServiceControllerStatus.Running);
+                       (ServiceControllerStatus.Running, System.TimeSpan.FromMinutes(1));
                 System.Windows.Forms.MessageBox.Show("Der MSDESIGN License Dienst wurde neu gestartet");
             }
             // After a restart the status is Running, so this branch is skipped. Paused or pending
@@ -31,7 +31,7 @@ namespace MDESIGN_Dienst
                 // Dienst starten, wenn er nicht läuft
                 DedicinianService.Start();
                 DedicinianService.WaitForStatus
-                       (ServiceControllerStatus.Running);
+                       (ServiceControllerStatus.Running, System.TimeSpan.FromMinutes(1));
 
                 System.Windows.Forms.MessageBox.Show("Der MSDESIGN License Dienst wurde gestartet");
             }

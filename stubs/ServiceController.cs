@@ -21,7 +21,7 @@ namespace System.ServiceProcess
 
         public void Stop() { File.WriteAllText(file, "Stopped"); }
 
-        public void WaitForStatus(ServiceControllerStatus status) { while (Status != status) Thread.Sleep(250); }
+        public void WaitForStatus(ServiceControllerStatus status, TimeSpan? timeout = null) { for (var end = DateTime.Now + timeout; Status != status; Thread.Sleep(250)) if (DateTime.Now > end) throw new TimeoutException(); }
 
         public void Close() { }
     }

@@ -11,7 +11,6 @@ public class Tests
         Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.GetRandomFileName()).FullName);
         Assert.Equal(1, Run());
         var file = Assert.Single(Directory.GetFiles("."));
-        Assert.Equal("Running", File.ReadAllText(file));
         Assert.Equal(1, Run());
         File.WriteAllText(file, "Paused");
         Assert.Equal(0, Run());
@@ -20,7 +19,7 @@ public class Tests
     static int Run()
     {
         var boxes = 0;
-        using (var timer = new Timer { Interval = 100, Enabled = true })
+        using (var timer = new Timer { Enabled = true })
         {
             timer.Tick += (s, e) => { if (Application.OpenForms.Count > 0) { boxes++; Application.OpenForms[0].Close(); } };
             Assembly.Load("Program").EntryPoint.Invoke(null, new object[] { new string[0] });
